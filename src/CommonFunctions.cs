@@ -272,11 +272,12 @@ namespace Smooth_Stepper_Config_App
         }
 
         /// <summary>
-        /// netsh needs elevation to change firewall rules. Any failure is swallowed, and the caller
-        /// only ever sees the console text.
+        /// netsh needs elevation to change firewall rules. Any failure is swallowed; the caller gets
+        /// netsh's answer, or "" when netsh could not be run.
         /// </summary>
-        private void SendCommand(string title, string command)
+        public string SendCommand(string title, string command)
         {
+            string answer = "";
             try
             {
                 Process proc = new Process();
@@ -291,11 +292,13 @@ namespace Smooth_Stepper_Config_App
                 Console.WriteLine("netsh " + command + "\r\n");
                 // ReadToEnd blocks until netsh closes its output, so the commands run one after
                 // another in the order they are sent.
-                Console.WriteLine(proc.StandardOutput.ReadToEnd());
+                answer = proc.StandardOutput.ReadToEnd();
+                Console.WriteLine(answer);
             }
             catch (Exception)
             {
             }
+            return answer;
         }  // End of SendCommand
     }
 }

@@ -51,6 +51,9 @@ public partial class MainWindow : Window
 		// Initialize the user Interface.
         InitializeComponent();
 
+		// Find out which Windows this is, so the firewall, ARP and ping commands fit it.
+		cf.DetermineWindowsVersion();
+
 		// Display the title bar text.
 		this.Title = "SmoothStepper SCU Advanced Mode v. " + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
 
@@ -682,8 +685,8 @@ public partial class MainWindow : Window
 
 			// Find out which listener it belongs to and get the Sub ID
 			int totalID = 0;
-			// This maps the flat grid index back to a listener and its entry by counting listener
-			// entries in list order. Pinger rows are not counted here.
+			// This maps the flat grid index back to a listener and its entry by counting the rows in
+			// grid order: each listener's entries, then the entries of the pinger beside it.
 			int foundListener = -1;
 			int foundSubID = -1;
 			for (int k = 0; k < Listeners.Count; k++)
@@ -701,8 +704,9 @@ public partial class MainWindow : Window
 					totalID += 1;
 				}
 				if (foundListener != -1) break;
+				totalID += Pingers[k].SmoothStepperMac.Count;
 			}
-			// The placeholder row and any index past the counted entries end up here.
+			// The placeholder row, a pinger's row and any index past the counted entries end up here.
 			if(foundSubID == -1 || foundListener == -1)
 			{
 				MessageBox.Show("The row you selected in Step 4, does not contain a SmoothStepper.", "No SmoothStepper Selected", MessageBoxButton.OK, MessageBoxImage.Information);

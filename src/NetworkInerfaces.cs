@@ -12,8 +12,7 @@ namespace Smooth_Stepper_Config_App
     /// Collects one entry per network adapter that passes the display filters into parallel public
     /// lists. An index into InterfaceName matches the same adapter in InterfaceType,
     /// InterfaceStatus, InterfaceBytesRX, InterfaceIP4, InterfaceIP6, InterfaceGateway,
-    /// InterfaceDHCP, InterfaceInfo, Details and ScanForBootp. InterfaceSubnet does not follow that
-    /// rule.
+    /// InterfaceSubnet, InterfaceDHCP, InterfaceInfo, Details and ScanForBootp.
     /// </summary>
     class NetworkInerfaces
     {
@@ -39,25 +38,19 @@ namespace Smooth_Stepper_Config_App
         public List<string> InterfaceIP4 = new List<string>();
         public List<string> InterfaceIP6 = new List<string>();
         /// <summary>
-        /// May hold zero, one or several masks per adapter, because a mask is added for every
-        /// unicast address whose mask is not 0.0.0.0. Its positions therefore cannot be paired by
-        /// index with InterfaceName.
+        /// One mask per adapter: the mask of its IPv4 address, or 0.0.0.0 when it has none.
         /// </summary>
         public List<string> InterfaceSubnet = new List<string>();
         public List<string> InterfaceGateway = new List<string>();
         public List<string> InterfaceDNS = new List<string>();
         public List<bool> InterfaceDHCP = new List<bool>();
         public List<string> Details = new List<string>();
-        /// <summary>
-        /// ScanForBootp is not cleared at the start of DetectNetworkInterfaces. After a second scan
-        /// it keeps the old entries, so its index no longer lines up with the other lists.
-        /// </summary>
         public List<bool> ScanForBootp = new List<bool>();
         string ip4 = "";
         string ip6 = "";
 
         /// <summary>
-        /// Rebuilds every list (except ScanForBootp) from the current adapters and the user's
+        /// Rebuilds every list from the current adapters and the user's
         /// show-settings. Each adapter must pass every filter level to be recorded. A setting set
         /// to true lets its adapter kind through.
         /// </summary>
@@ -76,6 +69,7 @@ namespace Smooth_Stepper_Config_App
             InterfaceDNS.Clear();
             InterfaceDHCP.Clear();
             Details.Clear();
+            ScanForBootp.Clear();
 
             // computerProperties is fetched but not read below.
             IPGlobalProperties computerProperties = IPGlobalProperties.GetIPGlobalProperties();
@@ -177,6 +171,7 @@ namespace Smooth_Stepper_Config_App
 
 
                                                 UnicastIPAddressInformationCollection uniCast = properties.UnicastAddresses;
+                                                string subnet = "0.0.0.0";
                                                 if (uniCast != null)
                                                 {
                                                     string strDate = "dddd, MMMM dd, yyyy  hh:mm:ss tt";
@@ -201,12 +196,15 @@ namespace Smooth_Stepper_Config_App
                                                         IPAddress subnetMask = uni.IPv4Mask;
 
                                                         string mask = uni.IPv4Mask.ToString();
-                                                        if (mask != "0.0.0.0")
+                                                        // The first mask that is not 0.0.0.0 is the
+                                                        // IPv4 address's; IPv6 addresses have none.
+                                                        if (mask != "0.0.0.0" && subnet == "0.0.0.0")
                                                         {
-                                                            InterfaceSubnet.Add(mask);
+                                                            subnet = mask;
                                                         }
                                                     }
                                                 }
+                                                InterfaceSubnet.Add(subnet);
                                                 workerDetails = workerDetails + ("  Multicast ............................... : " + adapter.SupportsMulticast + "\r\n");
                                                 MulticastIPAddressInformationCollection multiCast = properties.MulticastAddresses;
                                                 if (multiCast != null)

@@ -27,8 +27,8 @@ namespace Smooth_Stepper_Config_App
         public List<int> SmoothStepperBootpPacketsReceived = new List<int>();
 
         /// <summary>
-        /// Cleared by EndListener; the worker loop sees it only after the current blocking Receive
-        /// returns.
+        /// Cleared by EndListener, which also closes the socket, so the blocking Receive ends at
+        /// once.
         /// </summary>
         private bool KeepUdpListen
         {
@@ -46,10 +46,13 @@ namespace Smooth_Stepper_Config_App
         /// </summary>
         private string mac = "";
         private string name = "";
+        private UdpClient udpListener;
         // A call to this method closes the thread
         public void EndListener()
         {
             KeepUdpListen = false;
+            // Frees adapter:67 for the next listener at once.
+            udpListener?.Close();
         }
 
         // A call to this method starts the listening thread. The thread listens
@@ -62,15 +65,15 @@ namespace Smooth_Stepper_Config_App
                 SmootStepperCounter = SmoothStepperCount;
                 // Local variables, that will be passed to the thread:
                 IPEndPoint groupEP = new IPEndPoint(ip, listenPort);
-                UdpClient udpListener = new UdpClient(groupEP);
+                udpListener = new UdpClient(groupEP);
                 KeepUdpListen = true;
                 UdpSocketOpen = true;
 
                 // Define a method for the thread to use to do its work
                 ThreadStart worker = delegate
                 {
-                    // Receive blocks, so clearing KeepUdpListen alone does not end the loop until
-                    // another packet arrives or the socket throws.
+                    // Receive blocks; EndListener closes the socket, which ends it with a
+                    // SocketException.
                     while (KeepUdpListen)
                     {
                         // Catch an exceptions. Such exceptions are normal when the thread is stopped.

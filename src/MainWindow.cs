@@ -85,6 +85,9 @@ public partial class MainWindow : Window
 			checkBoxWireless.IsChecked = true;
 		else
 			checkBoxWireless.IsChecked = false;
+		// Show Bluetooth and Virtual Adapters?
+		checkBoxBluetooth.IsChecked = global::Smooth_Stepper_Config_App.Properties.Settings.Default.NetworkAdapterShowBluetooth;
+		checkBoxVirtual.IsChecked = global::Smooth_Stepper_Config_App.Properties.Settings.Default.NetworkAdapterShowVirtual;
 
 		// Load the details of the network interfaces into memory.
 		Adapters.DetectNetworkInterfaces();

@@ -14,14 +14,13 @@ namespace Smooth_Stepper_Config_App
         }
 
         /// <summary>
-        /// Advanced Mode opens as a dialog, so only one main window listens on the adapters at a
-        /// time, and closing it comes back here.
+        /// Advanced Mode takes over from this window, so only one main window listens on the
+        /// adapters, and closing it ends the program.
         /// </summary>
         private void btnClickAdvancedMode(object sender, RoutedEventArgs e)
         {
-            MainWindow mainWindow = new MainWindow();
-            mainWindow.Owner = this;
-            mainWindow.ShowDialog();
+            new MainWindow().Show();
+            Close();
         }
     }
 }

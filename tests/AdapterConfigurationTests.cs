@@ -7,10 +7,10 @@ namespace Smooth_Stepper_Config_App.Tests
 {
     public class AdapterConfigurationTests
     {
-        private static ConfigureAdapterWizaard Open(string gateway, bool dhcpEnabled)
+        private static ConfigureAdapterWizaard Open(bool dhcpEnabled)
         {
             ConfigureAdapterWizaard form = new ConfigureAdapterWizaard(0, "pc0", "veth", IPAddress.Parse("10.77.0.1"),
-                IPAddress.Parse("255.255.255.248"), IPAddress.Parse(gateway), dhcpEnabled);
+                IPAddress.Parse("255.255.255.248"), IPAddress.Any, dhcpEnabled);
             form.Show();
             return form;
         }
@@ -23,7 +23,7 @@ namespace Smooth_Stepper_Config_App.Tests
         [Fact]
         public void StaticAddressIsSetThroughNetsh()
         {
-            using (ConfigureAdapterWizaard form = Open("0.0.0.0", false))
+            using (ConfigureAdapterWizaard form = Open(false))
             {
                 Assert.Equal(new[] { "interface ip set address name=pc0 static 10.77.0.1 255.255.255.248" }, Apply(form));
                 Assert.Contains("Ok.", Field<TextBox>(form, "txtAnswer").Text);
@@ -40,7 +40,7 @@ namespace Smooth_Stepper_Config_App.Tests
         [Fact]
         public void DhcpIsSetThroughNetsh()
         {
-            using (ConfigureAdapterWizaard form = Open("0.0.0.0", true))
+            using (ConfigureAdapterWizaard form = Open(true))
             {
                 Assert.Equal(new[] { "interface ip set address name=pc0 dhcp" }, Apply(form));
             }

@@ -293,6 +293,8 @@ namespace Smooth_Stepper_Config_App
                 // ReadToEnd blocks until netsh closes its output, so the commands run one after
                 // another in the order they are sent.
                 answer = proc.StandardOutput.ReadToEnd();
+                proc.WaitForExit();
+                proc.Dispose();
                 Console.WriteLine(answer);
             }
             catch (Exception)

@@ -177,10 +177,12 @@ public partial class MainWindow : Window
 					try
 					{
 						UdpBootpListener newListener = new UdpBootpListener();
-						// IPAddress.Parse throws on an adapter with no usable IPv4 text. The catch
-						// below then adds a warning row instead of a listener.
-						newListener.StartListener(SmoothStepperCount, IPAddress.Parse(oIPaddress), Adapters.InterfaceType[i]);
+						// Added before it starts, so Listeners and Pingers stay paired by position
+						// even when one of them fails to start.
 						Listeners.Add(newListener);
+						// IPAddress.Parse throws on an adapter with no usable IPv4 text, and
+						// StartListener when it cannot bind. The catch below then adds a warning row.
+						newListener.StartListener(SmoothStepperCount, IPAddress.Parse(oIPaddress), Adapters.InterfaceType[i]);
 					}
 					catch (Exception)
 					{
@@ -201,8 +203,8 @@ public partial class MainWindow : Window
 					try
 					{
 						BulkPinger newPinger = new BulkPinger();
-						newPinger.StartBulkPing(SmoothStepperCount, Adapters.InterfaceIP4[i], Adapters.InterfaceSubnet[i], Adapters.InterfaceType[i]);
 						Pingers.Add(newPinger);
+						newPinger.StartBulkPing(SmoothStepperCount, Adapters.InterfaceIP4[i], Adapters.InterfaceSubnet[i], Adapters.InterfaceType[i]);
 					}
 					catch (Exception)
 					{
@@ -278,9 +280,8 @@ public partial class MainWindow : Window
 
 				try
 				{
-					// Pingers is read at the same position p as Listeners in the same pass. When
-					// the two lists differ in length, the empty catch drops that part and the rest
-					// of the rows still build.
+					// Pingers is read at the same position p as Listeners in the same pass; both
+					// hold one entry per adapter scanned, started or not.
 					for (int l = 0; l < Pingers[p].SmoothStepperMac.Count; l++)
 					{
 						SmoothStepperList.Add(new SmoothStepperData(

@@ -82,10 +82,10 @@ namespace Smooth_Stepper_Config_App
                             Console.WriteLine("Waiting for broadcast");
                             byte[] udpReceiveBytes = udpListener.Receive(ref groupEP);
 
-                            // The return code is not checked, so a packet under 300 bytes leaves
-                            // the parser's fields from the previous packet, and those old values
-                            // are read below.
-                            BootP.ProcessPacket(udpReceiveBytes, udpReceiveBytes.Length);
+                            // A packet under 300 bytes leaves the parser's fields from the
+                            // previous packet, so it is skipped.
+                            if (BootP.ProcessPacket(udpReceiveBytes, udpReceiveBytes.Length) != BootpPacket.Responses.OKAY)
+                                continue;
                             BootP.GetMac(ref mac);
                             BootP.GetHostName(ref name);
 
@@ -146,11 +146,11 @@ namespace Smooth_Stepper_Config_App
                 Thread workerThread = new Thread(worker) { IsBackground = true };
                 workerThread.Start();
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                // Any failure during setup, such as the port being in use, is swallowed here, so
-                // no thread starts and UdpSocketOpen keeps its earlier value.
-                e.ToString();
+                // Any failure during setup, such as the port being in use, goes to the caller, as
+                // no thread starts.
+                throw;
             }
         }
     }

@@ -17,7 +17,7 @@ namespace Smooth_Stepper_Config_App
         // Milliseconds each ping waits for its reply.
         public const int pingTimeout = 100;
         // Shared variables for communicating with parent thread
-        private SmoothSteppersFound SmootStepperCounter;
+        private SmoothSteppersFound SmoothStepperCounter;
 
         /// <summary>
         /// These lists run in parallel: index i in each one describes the same board. The MAC is
@@ -50,7 +50,7 @@ namespace Smooth_Stepper_Config_App
             // Parse throws on a bad address; the caller catches it.
             uint ip = ToNumber(IPAddress.Parse(adapterIP));
             uint mask = ToNumber(IPAddress.Parse(subnetMask));
-            SmootStepperCounter = SmoothStepperCount;
+            SmoothStepperCounter = SmoothStepperCount;
             KeepPinging = true;
 
             ThreadStart worker = delegate
@@ -76,7 +76,7 @@ namespace Smooth_Stepper_Config_App
                             }
                             else
                             {
-                                SmoothStepperID.Add(SmootStepperCounter.NewSmoothSteppersFound());
+                                SmoothStepperID.Add(SmoothStepperCounter.NewSmoothSteppersFound());
                                 SmoothStepperPingsReturned.Add(1);
                                 SmoothStepperIP.Add(target.ToString());
                                 // No name comes with a ping.

@@ -11,7 +11,7 @@ namespace Smooth_Stepper_Config_App
         // Variable for the port we listen to
         public const int listenPort = 67;
         // Shared variables for communicating with parent thread
-        private SmoothSteppersFound SmootStepperCounter;
+        private SmoothSteppersFound SmoothStepperCounter;
 
         /// <summary>
         /// These lists run in parallel: index i in each one describes the same board, so every add
@@ -62,7 +62,7 @@ namespace Smooth_Stepper_Config_App
         {
             try
             {
-                SmootStepperCounter = SmoothStepperCount;
+                SmoothStepperCounter = SmoothStepperCount;
                 // Local variables, that will be passed to the thread:
                 IPEndPoint groupEP = new IPEndPoint(ip, listenPort);
                 udpListener = new UdpClient(groupEP);
@@ -109,7 +109,7 @@ namespace Smooth_Stepper_Config_App
                                 }
                                 if (!MacFound)
                                 {
-                                    SmoothStepperID.Add( SmootStepperCounter.NewSmoothSteppersFound());
+                                    SmoothStepperID.Add( SmoothStepperCounter.NewSmoothSteppersFound());
                                     SmoothStepperBootpPacketsReceived.Add( 1);
                                     SmoothStepperMac.Add(mac);
                                     // A placeholder address until one is known for the board.

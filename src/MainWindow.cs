@@ -371,7 +371,6 @@ public partial class MainWindow : Window
 		try
 		{
 			DataGrid DataGrid = sender as DataGrid;
-			System.Collections.IList items = DataGrid.SelectedItems;
 			// The grid row index, not the stepper's own ID, is stored here. The details lookup
 			// relies on that.
 			CurrentSmoothStepperID = DataGrid.SelectedIndex;

@@ -71,8 +71,6 @@ namespace Smooth_Stepper_Config_App
             Details.Clear();
             ScanForBootp.Clear();
 
-            // computerProperties is fetched but not read below.
-            IPGlobalProperties computerProperties = IPGlobalProperties.GetIPGlobalProperties();
             NetworkInterface[] nics = NetworkInterface.GetAllNetworkInterfaces();
 
             // Returns before InterfacesAfterFilter is reset, so the counter keeps the value from
@@ -193,7 +191,6 @@ namespace Smooth_Stepper_Config_App
                                                         dt = DateTime.UtcNow + TimeSpan.FromSeconds(uni.DhcpLeaseLifetime);
                                                         dt = dt.ToLocalTime();
                                                         workerDetails = workerDetails + ("     DHCP Leased Life Time ................ : " + dt.ToString(strDate, CultureInfo.CurrentCulture) + "\r\n");
-                                                        IPAddress subnetMask = uni.IPv4Mask;
 
                                                         string mask = uni.IPv4Mask.ToString();
                                                         // The first mask that is not 0.0.0.0 is the
@@ -299,12 +296,9 @@ namespace Smooth_Stepper_Config_App
                                                         }
                                                     }
                                                 }
-                                                // BytesRX is computed but not used.
-                                                string BytesRX = adapter.GetIPv4Statistics().BytesReceived.ToString();
 
                                                 try
                                                 {
-                                                    var result = adapter.GetIPProperties().GatewayAddresses.FirstOrDefault();
                                                     InterfaceGateway.Add(adapter.GetIPProperties().GatewayAddresses.FirstOrDefault().Address.ToString());
                                                     workerDetails = workerDetails + ("  Gateway ............................. : " +
                                                                     adapter.GetIPProperties().GatewayAddresses.FirstOrDefault().Address.ToString() + "\r\n");
@@ -320,7 +314,6 @@ namespace Smooth_Stepper_Config_App
                                                 // InterfaceDHCP keeps one entry per adapter.
                                                 try
                                                 {
-                                                    bool DHCP = adapter.GetIPProperties().GetIPv4Properties().IsDhcpEnabled;
                                                     InterfaceDHCP.Add(adapter.GetIPProperties().GetIPv4Properties().IsDhcpEnabled);
                                                     workerDetails = workerDetails + ("  DHCP ............................. : " +
                                                                   adapter.GetIPProperties().GetIPv4Properties().IsDhcpEnabled + "\r\n");
@@ -391,7 +384,7 @@ namespace Smooth_Stepper_Config_App
                             }
                         }
                     }
-                    catch (Exception f)
+                    catch (Exception)
                     {
                         ip4 = "";
                     }
@@ -432,7 +425,7 @@ namespace Smooth_Stepper_Config_App
                             }
                         }
                     }
-                    catch (Exception f)
+                    catch (Exception)
                     {
                         ip6 = "";
                     }

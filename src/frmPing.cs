@@ -117,7 +117,7 @@ namespace Smooth_Stepper_Config_App
                 else if (checkBoxPingAdapterItself.Checked)
                 { cmdprompt += AdapterIpAddress.ToString(); }
                 else if (checkPingEssIp.Checked)
-                { cmdprompt += txtDefaultIpESS.Text.ToString(); }
+                { cmdprompt += txtDefaultIpESS.Text; }
                 else
                 { cmdprompt += txtLoopback.Text; }
             }
@@ -130,7 +130,7 @@ namespace Smooth_Stepper_Config_App
                 else if (checkBoxPingAdapterItself.Checked)
                 { cmdprompt += AdapterIpAddress.ToString() + " -S " + AdapterIpAddress.ToString() + " "; }
                 else if (checkPingEssIp.Checked)
-                { cmdprompt += txtDefaultIpESS.Text.ToString() + " -S " + AdapterIpAddress.ToString() + " "; }
+                { cmdprompt += txtDefaultIpESS.Text + " -S " + AdapterIpAddress.ToString() + " "; }
                 else
                 { cmdprompt += txtLoopback.Text; }
             }

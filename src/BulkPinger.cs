@@ -66,8 +66,7 @@ namespace Smooth_Stepper_Config_App
                             if (pinger.Send(target, pingTimeout).Status != IPStatus.Success)
                                 continue;
                             string mac = GetMacFromArpTable(target.ToString());
-                            // The same two prefixes as UdpBootpListener.
-                            if ((mac.IndexOf("E8:E7:70:") != 0) && (mac.IndexOf("00:50:C2:EA:B") != 0))
+                            if (!UdpBootpListener.IsSmoothStepperMac(mac))
                                 continue;
                             int known = SmoothStepperMac.IndexOf(mac);
                             if (known >= 0)

@@ -47,6 +47,16 @@ namespace Smooth_Stepper_Config_App
         private string mac = "";
         private string name = "";
         private UdpClient udpListener;
+        /// <summary>
+        /// Only addresses starting with one of these two prefixes count as boards; GetMac yields
+        /// upper-case hex joined by colons, such as "E8:E7:70:01:02:03", so the literals must keep
+        /// that form.
+        /// </summary>
+        public static bool IsSmoothStepperMac(string mac)
+        {
+            return (mac.IndexOf("E8:E7:70:") == 0) || (mac.IndexOf("00:50:C2:EA:B") == 0);
+        }
+
         // A call to this method closes the thread
         public void EndListener()
         {
@@ -90,10 +100,7 @@ namespace Smooth_Stepper_Config_App
                             BootP.GetHostName(ref name);
 
                             
-                            // Only addresses starting with one of these two prefixes count as
-                            // boards; GetMac yields upper-case hex joined by colons, such as
-                            // "E8:E7:70:01:02:03", so the literals must keep that form.
-                            if ((mac.IndexOf("E8:E7:70:") == 0) || (mac.IndexOf("00:50:C2:EA:B") == 0))
+                            if (IsSmoothStepperMac(mac))
                             {
                                 Console.WriteLine("\nReceived BOOTP from {0} ({1})\n", name, mac);
                                 bool MacFound = false;
